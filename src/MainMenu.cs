@@ -94,9 +94,8 @@ public class MainMenu : MonoBehaviour
     }
     public void Exit()
     {
-        // The bool cast uses Unity's null check, so a missing or destroyed receiver is skipped and
-        // the game still quits.
-        if ((bool)mReciever)
+        // Unity's null check skips a missing or destroyed receiver, and the game still quits.
+        if (mReciever)
         {
             mReciever.SendMessage("Local");
         }
